@@ -8,6 +8,15 @@ row.SetStarsActive (float.Parse (args [0], CultureInfo.InvariantCulture));
 row.SetClaimButtonActive (bool.Parse (args [1]));
 Console.WriteLine ($"{Scene.Lit (row)} of {row.stars.Length} stars lit, {(row.claimButtonActive.gameObject.activeSelf ? "active" : "inactive")} claim button shows");
 
+var bus = new BusOffRoad { offRoadAngle = 30 };
+var state = GameManager.instance.state;
+foreach (var angles in args [2..]) {
+	var xz = Array.ConvertAll (angles.Split (','), a => float.Parse (a, CultureInfo.InvariantCulture));
+	bus.transform.eulerAngles = new UnityEngine.Vector3 { x = xz [0], z = xz [1] };
+	bus.Frame (1);
+	Console.WriteLine ($"{angles}: {state.currentState}" + (state.currentState == GameManager.GameState.GameOver ? $", {state.gameOverType}" : ""));
+}
+
 public static class Scene
 {
 	public static AchievementRow Row ()

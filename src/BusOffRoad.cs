@@ -12,7 +12,7 @@ public class BusOffRoad : MonoBehaviour
 
 	void Start ()
 	{
-		
+		StartCoroutine(CheckOffRoad());
 	}
 
 	/// <summary>

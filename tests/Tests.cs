@@ -1,4 +1,5 @@
 using Xunit;
+using static GameManager;
 
 public class Tests
 {
@@ -19,5 +20,32 @@ public class Tests
 		row.SetClaimButtonActive (false);
 		Assert.False (row.claimButtonActive.gameObject.activeSelf);
 		Assert.True (row.claimButtonInActive.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void BusEndsGameOnlyWhenStillTippedASecondLaterAndChecksAgainOnResume ()
+	{
+		var state = GameManager.instance.state;
+		var bus = new BusOffRoad { offRoadAngle = 30 };
+		void Second (float z)
+		{
+			bus.transform.eulerAngles = new UnityEngine.Vector3 { z = z };
+			bus.Frame (1);
+		}
+		Second (0);
+		Second (40);
+		Second (0);
+		Assert.Equal (GameState.GameInProgress, state.currentState);
+		Second (40);
+		Second (40);
+		Assert.Equal (GameState.GameOver, state.currentState);
+		Assert.Equal (GameOverType.OffRoad, state.gameOverType);
+		Second (40);
+		state.currentState = GameState.GameInProgress;
+		Second (40);
+		Assert.Equal (GameState.GameInProgress, state.currentState);
+		Second (40);
+		Assert.Equal (GameState.GameOver, state.currentState);
+		state.currentState = GameState.GameInProgress;
 	}
 }
